@@ -1,0 +1,379 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine.UI;
+using System;
+
+/// <summary>
+/// Swipe input for coins, coin totals with "svv" persistence, and the shared number formatter.
+/// </summary>
+public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler , IDragHandler
+{
+
+    public static double peopleCount = 0f;
+
+    public static double coinPerSec = 1f;
+
+    public static double coin = 0f;
+
+    public static double diamond = 100f;
+
+    Vector2 zapVec, currentVec;
+
+    public GameObject hide;
+
+    public Text cointxt,coin2txt,coinPerSectxt;
+
+    public GameObject clickParent;
+    public GameObject clickTextPrefab;
+    private clickObj[] clickTextPool = new clickObj[20];
+    private int clickNum;
+
+    int pointerID;
+    bool touched;
+
+    public void Awake()
+    {
+        // Only peopleCount, coin and diamond are loaded; coinPerSec always starts at its default
+        // of 1.
+        if (PlayerPrefs.HasKey("svv"))
+        {
+            loadedData = PlayerPrefs.GetString("svv");
+            int numberChars = loadedData.Length;
+            byte[] bytes = new byte[numberChars / 2];
+            for (int i = 0; i < numberChars; i += 2)
+            {
+                bytes[i / 2] = Convert.ToByte(loadedData.Substring(i, 2), 16);
+            }
+            loadedData = System.Text.Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+            svv = JsonUtility.FromJson<Save>(loadedData);
+            peopleCount = svv.peopleCount;
+            coin = svv.coin;
+            diamond = svv.diamond;
+        }
+    }
+
+    public void savechek()
+    {
+        svv.peopleCount = peopleCount;
+        svv.coin = coin;
+        svv.diamond = diamond;
+        string json = JsonUtility.ToJson(svv);
+        json = BitConverter.ToString(System.Text.Encoding.UTF8.GetBytes(json));
+        PlayerPrefs.SetString("svv", json.Replace("-", ""));
+    }
+
+    private string loadedData;
+    [Serializable]
+    public class Save
+    {
+        public double peopleCount;
+        public double coin;
+        public double diamond;
+    }
+    private Save svv = new Save();
+
+    public void OnBeginDrag(PointerEventData eventData)
+    {
+        // Tracks a single pointer; later fingers are ignored until the tracked one lifts.
+        if (!touched)
+        {
+            zapVec = eventData.position;
+            touched = true;
+            pointerID = eventData.pointerId;
+            for(int i = 0; i < 3; i++)
+            {
+                // Task type 5 counts seconds of held drag, started per unfinished task when a drag
+                // begins.
+                if (menu.typeTask[i] == 5 && menu.sumNow[i] < menu.summaMax[i])
+                {
+                    StartCoroutine("updateTypeTask", i);
+                }
+            }
+        }
+    }
+    IEnumerator updateTypeTask(int index)
+    {
+        // Adds at most 60 to the task, one per second.
+        for(int i = 0; i < 60; i++)
+        {
+            yield return new WaitForSeconds(1f);
+            menu.sumNow[index]++;
+        }
+        StopCoroutine("updateTypeTask");
+    }
+
+
+    public void OnDrag(PointerEventData eventData)
+    {
+        if (eventData.pointerId == pointerID)
+        {
+            currentVec = eventData.position;
+            // Pays once the distance from the screen origin changes by more than 180 pixels, then
+            // resets the reference, so a long swipe pays several times.
+            if (Mathf.Abs(currentVec.magnitude - zapVec.magnitude) > 180f)
+            {
+                zapVec = eventData.position;
+                // Each swipe step pays a fifth of a second of income, and the same amount goes to
+                // type 0 tasks.
+                coin += (0.2 * coinPerSec);
+                for (int i = 0; i < 3; i++)
+                {
+                    if (menu.typeTask[i] == 0)
+                    {
+                        menu.sumNow[i] += (float)(0.2 * coinPerSec);
+                    }
+                }
+                clickTextPool[clickNum].StartMotion();
+                // Round-robin over the 20 pooled popups, so the twenty-first swipe reuses the
+                // first one.
+                clickNum = clickNum == clickTextPool.Length - 1 ? 0 : clickNum + 1;
+            }
+            // Converts screen coordinates to center-anchored ones, so hide follows the finger.
+            Vector2 pos = new Vector2(eventData.position.x - UnityEngine.Screen.width / 2, eventData.position.y - UnityEngine.Screen.height / 2);
+            hide.GetComponent<RectTransform>().anchoredPosition = pos;
+        }
+    }
+
+    public void Start()
+    {
+        // Pool must be filled before the first drag, because OnDrag indexes it directly.
+        for (int i = 0; i < clickTextPool.Length; i++)
+        {
+            clickTextPool[i] = Instantiate(clickTextPrefab, clickParent.transform).GetComponent<clickObj>();
+        }
+    }
+
+    public void Update()
+    {
+        savechek();
+        coin2txt.text = KMBMaker(coin);
+        cointxt.text = KMBMaker(coin);
+        if (menu.lang == 0)
+        {
+            coinPerSectxt.text = KMBMaker(coinPerSec) + " / SEC";
+        }
+        else
+        {
+            coinPerSectxt.text = KMBMaker(coinPerSec) + " / СЕК";
+        }
+    }
+
+    /// <summary>
+    /// Truncates, rather than rounds, to two decimals and adds a suffix, for example 1234567 gives
+    /// "1.23M" and 999.999 gives "999.99".
+    /// </summary>
+    public static string KMBMaker(double num)
+    {
+        double num2;
+        string text;
+        if (num < 1000.0)
+        {
+            num2 = (double)num;
+            // Multiplying by 100 and casting to int drops anything after two decimals.
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "";
+        }
+        else if (num < 1000000.0)
+        {
+            num2 = (double)num / 1000.0;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "K";
+        }
+        else if (num < 1000000000.0)
+        {
+            num2 = (double)num / 1000000.0;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "M";
+        }
+        else if (num < 1000000000000.0)
+        {
+            num2 = (double)num / 1000000000.0;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "B";
+        }
+        else if (num < 1E+15)
+        {
+            num2 = (double)num / 1000000000000.0;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "T";
+        }
+        else if (num < 1E+18)
+        {
+            num2 = (double)num / 1E+15;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "aa";
+        }
+        else if (num < 1E+21)
+        {
+            num2 = (double)num / 1E+18;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ab";
+        }
+        else if (num < 1E+23)
+        {
+            num2 = (double)num / 1E+21;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ac";
+        }
+        else if (num < 1E+24)
+        {
+            num2 = (double)num / 1E+21;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ad";
+        }
+        else if (num < 1E+26)
+        {
+            num2 = (double)num / 1E+24;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ae";
+        }
+        else if (num < 1E+27)
+        {
+            num2 = (double)num / 1E+24;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "af";
+        }
+        else if (num < 1E+30)
+        {
+            num2 = (double)num / 1E+27;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ag";
+        }
+        else if (num < 1E+33)
+        {
+            num2 = (double)num / 1E+30;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ah";
+        }
+        else if (num < 1E+36)
+        {
+            num2 = (double)num / 1E+33;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ai";
+        }
+        else if (num < 1E+39)
+        {
+            num2 = (double)num / 1E+36;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "aj";
+        }
+        else if (num < 1E+42)
+        {
+            num2 = (double)num / 1E+39;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ak";
+        }
+        else if (num < 1E+45)
+        {
+            num2 = (double)num / 1E+42;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "al";
+        }
+        else if (num < 1E+48)
+        {
+            num2 = (double)num / 1E+45;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "am";
+        }
+        else if (num < 1E+51)
+        {
+            num2 = (double)num / 1E+48;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "an";
+        }
+        else if (num < 1E+54)
+        {
+            num2 = (double)num / 1E+51;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ao";
+        }
+        else if (num < 1E+57)
+        {
+            num2 = (double)num / 1E+54;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ap";
+        }
+        else if (num < 1E+60)
+        {
+            num2 = (double)num / 1E+57;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "aq";
+        }
+        else if (num < 1E+63)
+        {
+            num2 = (double)num / 1E+60;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ar";
+        }
+        else if (num < 1E+66)
+        {
+            num2 = (double)num / 1E+63;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "as";
+        }
+        else if (num < 1E+69)
+        {
+            num2 = (double)num / 1E+66;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "at";
+        }
+        else if (num < 1E+72)
+        {
+            num2 = (double)num / 1E+69;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "au";
+        }
+        else if (num < 1E+75)
+        {
+            num2 = (double)num / 1E+72;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "av";
+        }
+        else if (num < 1E+78)
+        {
+            num2 = (double)num / 1E+75;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "aw";
+        }
+        else if (num < 1E+81)
+        {
+            num2 = (double)num / 1E+78;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ax";
+        }
+        else if (num < 1E+84)
+        {
+            num2 = (double)num / 1E+81;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "ay";
+        }
+        else
+        {
+            num2 = (double)num / 1E+84;
+            num2 = (double)((int)(num2 * 100.0)) / 100f;
+            text = "az";
+        }
+        return num2.ToString() + text;
+    }
+
+
+    public void OnPointerUp(PointerEventData eventData)
+    {
+        if (eventData.pointerId == pointerID)
+        {
+            touched = false;
+            for (int i = 0; i < 3; i++)
+            {
+                // Lifting the finger resets unfinished hold tasks to zero, so the hold must last
+                // without a break.
+                if (menu.typeTask[i] == 5 && menu.sumNow[i] < menu.summaMax[i])
+                {
+                    menu.sumNow[i] = 0;
+                    StopCoroutine("updateTypeTask");
+                }
+            }
+        }
+    }
+}
