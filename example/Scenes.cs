@@ -174,7 +174,7 @@ namespace Example
             map.AddComponent<Animator>();
             GameObject galaxy = m.galaxy = Obj("galaxy", null, false);
             galaxy.transform.position = new Vector3(0, 0, 20);
-            sh.planetPos = Enumerable.Range(0, 10).Select(i => new Vector3(0, 0, 3 * i)).ToArray();
+            sh.planetPos = Enumerable.Range(0, 10).Select(i => new Vector3(0, 0, 2 * i)).ToArray();
             sh.rotX = Enumerable.Range(0, 10).Select(i => Quaternion.identity).ToArray();
             sh.planets = Enumerable.Range(0, 10).Select(i => Obj("galaxyPlanet" + i, galaxy, false)).ToArray();
             for (int i = 0; i < 10; i++) sh.planets[i].transform.localPosition = sh.planetPos[i];
@@ -260,7 +260,7 @@ namespace Example
             m.colors = new[] { new Color(1, 0.8f, 0), new Color(0, 0.6f, 1), new Color(0, 1, 0), new Color(0.5f, 0.5f, 0.5f), new Color(1, 0.5f, 0), new Color(0, 0.8f, 1), new Color(1, 0, 1) };
         }
 
-        // A planet prefab: child 0 / child 0 holds the ten decorations that buildings switch on.
+        // A planet prefab: its child 0 holds the ten decorations that buildings switch on.
         static GameObject PlanetPrefab(int index)
         {
             GameObject planet = Host.Asset(Obj("planet" + index));
@@ -268,7 +268,7 @@ namespace Example
             currentPlanet spin = planet.AddComponent<currentPlanet>();
             spin.curPlanet = planet;
             spin.angleY = 5;
-            GameObject decorations = Obj("decorations", Obj("surface", planet));
+            GameObject decorations = Obj("decorations", planet);
             for (int i = 0; i < 10; i++) Obj("decoration" + i, decorations, false);
             return planet;
         }

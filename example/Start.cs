@@ -16,7 +16,7 @@ namespace Example
     {
         int pointer;
 
-        /// <summary>Loads the loading screen and runs frames, printing its progress, until the main scene is up.</summary>
+        /// <summary>Loads the loading screen and runs frames, printing its progress, until the main scene is up and started.</summary>
         public void Boot()
         {
             Scenes.Register();
@@ -29,6 +29,7 @@ namespace Example
                 Host.Frame();
             }
             Console.WriteLine("Main scene loaded");
+            Host.Frame();
         }
 
         public void Quit() => Host.Quit();
@@ -60,7 +61,15 @@ namespace Example
                 Console.WriteLine("No button " + script + " " + method);
                 return;
             }
-            handler.Invoke(target, args.Cast<object>().ToArray());
+            try
+            {
+                handler.Invoke(target, args.Cast<object>().ToArray());
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                // As in Unity, a button's exception is logged and the game goes on.
+                Console.Error.WriteLine(e.InnerException);
+            }
             Host.Frame();
         }
 

@@ -46,9 +46,9 @@ public class austeroid : MonoBehaviour
             firstcostgdmg[i] = costdmg[i];
             firstplusdmg[i] = plusdmg[i];
         }
-        if (PlayerPrefs.HasKey("sva"))
+        if (PlayerPrefs.HasKey("svau"))
         {
-            loadedData = PlayerPrefs.GetString("sva");
+            loadedData = PlayerPrefs.GetString("svau");
             int numberChars = loadedData.Length;
             byte[] bytes = new byte[numberChars / 2];
             for (int i = 0; i < numberChars; i += 2)
@@ -85,7 +85,7 @@ public class austeroid : MonoBehaviour
         }
         string json = JsonUtility.ToJson(sva);
         json = BitConverter.ToString(System.Text.Encoding.UTF8.GetBytes(json));
-        PlayerPrefs.SetString("sva", json.Replace("-", ""));
+        PlayerPrefs.SetString("svau", json.Replace("-", ""));
     }
 
     private string loadedData;
@@ -100,6 +100,11 @@ public class austeroid : MonoBehaviour
         public double[] plusdmg = new double[5];
     }
     private Save sva = new Save();
+
+    private void Start()
+    {
+        StartCoroutine("dmgperseccor");
+    }
 
     private void Update()
     {
@@ -150,9 +155,10 @@ public class austeroid : MonoBehaviour
 
     public void buydamage(int index)
     {
-        // Cost is compared with dmgall, but the purchase does not subtract it.
+        // The cost is spent from the damage dealt.
         if (costdmg[index] <= dmgall)
         {
+            dmgall -= costdmg[index];
             dmg += plusdmg[index];
             lvldmg[index]++;
             // Next bonus grows linearly with level, for example level 2 gives 2.3, while the cost

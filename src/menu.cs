@@ -620,9 +620,9 @@ public class menu : MonoBehaviour
 				}
 			}
 		} else if (typeTask[i] == 3) {
-			// A building task is offered only while buildCount is below the next planet's building
-			// target; otherwise the type is rerolled.
-			if (buildCount < buildingCountforplanet[currentPlanet + 1]) {
+			// A building task is offered only while currentBuildingCount is below the next planet's
+			// building target; otherwise the type is rerolled.
+			if (currentBuildingCount < buildingCountforplanet[currentPlanet + 1]) {
 				if (i == 0) {
 					if (typeTask[i + 2] == 3 || typeTask[i + 1] == 3) {
 						typeTask[i] = UnityEngine.Random.Range(0, 6);

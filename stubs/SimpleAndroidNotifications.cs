@@ -17,7 +17,7 @@ namespace Assets.SimpleAndroidNotifications
         {
             var notification = new NotificationParams { Id = pending.Count + 1, Delay = delay, Title = title, Message = message, Ticker = message, SmallIcon = smallIcon, SmallIconColor = smallIconColor };
             pending.Add(notification);
-            Console.WriteLine("Notification " + notification.Id + " at " + DateTime.Now.Add(delay).ToString("yyyy-MM-dd HH:mm") + ": " + title + " " + message);
+            Console.WriteLine("Notification " + notification.Id + " in " + delay + " (at " + DateTime.Now.Add(delay).ToString("yyyy-MM-dd HH:mm") + "): " + title + " " + message);
             return notification.Id;
         }
 
