@@ -353,10 +353,8 @@ public class Languages : MonoBehaviour
         prestigeWord[0, 3] = "What do you get out of it?"; prestigeWord[1, 3] = "Что ты от этого получишь?";
         prestigeWord[0, 4] = "Zeroing the cost of buildings"; prestigeWord[1, 4] = "Обнуление стоимости зданий";
         prestigeWord[0, 5] = "+ 300 diamonds"; prestigeWord[1, 5] = "+ 300 алмазов";
-        // The English text starts with "x4" but the Russian text starts with a space. This
-        // suggests the Russian multiplier is meant to be added in front of it, while the English
-        // text already has it.
-        prestigeWord[0, 6] = "x4 income(cash remains)"; prestigeWord[1, 6] = " доход(наличные остаются)";
+        // Both texts start with a space, so the multiplier is added in front of them.
+        prestigeWord[0, 6] = " income(cash remains)"; prestigeWord[1, 6] = " доход(наличные остаются)";
 
         namedmgWord[0, 0] = "";  namedmgWord[1, 0] = "";
         namedmgWord[0, 1] = "";  namedmgWord[1, 1] = "";

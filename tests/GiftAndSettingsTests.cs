@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,7 +10,7 @@ namespace Tests
     {
         static menu Menu => Play.Script<menu>();
 
-        static bool Gifted() => Menu.x2.Contains(2) || controller.coin == 120 || controller.peopleCount == 120 || controller.diamond > 100;
+        static bool Gifted() => Menu.x2.Contains(2) || Math.Abs(controller.coin - 120) < 1e-3 || Math.Abs(controller.peopleCount - 120) < 1e-3 || controller.diamond > 100;
 
         [Fact]
         public void TheDailyGiftIsTakenOnceADay()
