@@ -108,6 +108,7 @@ public class austeroid : MonoBehaviour
 
     private void Update()
     {
+        savechek();
         if (menu.lang == 0)
         {
             dmgpersectxt.text = controller.KMBMaker(dmg) + "/ SEC";

@@ -1,0 +1,38 @@
+using Xunit;
+
+namespace Tests
+{
+    public class AsteroidTests
+    {
+        [Fact]
+        public void TheAsteroidTakesDamageEverySecondAndFromSwipesAndSpendsItOnUpgrades()
+        {
+            using var play = new Play();
+            play.Do("menu mapOpen", "wait 1.5", "shuttelController gotoausteroid", "wait 1");
+            Assert.True(Play.Shown("canvasAusteroid"));
+            Assert.False(Play.Shown("shuttleBar"));
+
+            double dealt = austeroid.dmgall, health = austeroid.health;
+            play.Do("wait 3");
+            Assert.Equal(3, austeroid.dmgall - dealt);
+            Assert.Equal(health - 3, austeroid.health);
+            Assert.Equal("1/ SEC", Play.Text("dmgpersectxt"));
+
+            dealt = austeroid.dmgall;
+            play.Do("swipe damageController 1000");
+            Assert.Equal(0.6, (austeroid.dmgall - dealt) % 1, 6);
+
+            austeroid.dmgall = 50;
+            play.Do("austeroid buydamage 0");
+            Assert.Equal(2, austeroid.dmg);
+            Assert.Equal(40, austeroid.dmgall, 0);
+            Assert.Equal("30", Play.Text("damageCost0"));
+            play.Do("austeroid buydamage 1");
+            Assert.Equal(2, austeroid.dmg);
+
+            play.Do("shuttelController backtoausteroid", "wait 1.1");
+            Assert.False(Play.Shown("canvasAusteroid"));
+            Assert.True(Play.Shown("shuttleBar"));
+        }
+    }
+}
