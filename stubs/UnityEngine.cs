@@ -108,8 +108,7 @@ namespace UnityEngine
         Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
 
-        public Transform parent { get => parentTransform; set => SetParent(value); }
-        public int childCount => children.Count;
+        public Transform parent => parentTransform;
         public Transform GetChild(int index) => children[index];
 
         public Vector3 position
@@ -125,8 +124,6 @@ namespace UnityEngine
             get => parentTransform == null ? local : parentTransform.rotation * local;
             set => localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value;
         }
-
-        public void SetParent(Transform newParent) => SetParent(newParent, true);
 
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
@@ -348,8 +345,18 @@ namespace UnityEngine
         // Runs a coroutine to its next yield: null waits a frame, WaitForSeconds counts game time.
         static void Step(Coroutine co)
         {
-            if (!co.routine.MoveNext())
+            try
             {
+                if (!co.routine.MoveNext())
+                {
+                    co.stopped = true;
+                    return;
+                }
+            }
+            catch (Exception e)
+            {
+                // As in Unity, the exception is logged and the coroutine ends.
+                Console.Error.WriteLine(e);
                 co.stopped = true;
                 return;
             }
@@ -376,7 +383,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime => 1f / 60f;
-        public static float time => Host.frame / 60f;
     }
 
     public static class Screen
@@ -428,7 +434,6 @@ namespace UnityEngine
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Math.Clamp(t, 0f, 1f);
-        public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
     public struct Quaternion
