@@ -220,12 +220,12 @@ namespace UnityEngine
         public static List<GameObject> Tree(GameObject top = null)
         {
             var all = new List<GameObject>();
-            void Walk(GameObject go) { all.Add(go); go.transform.children.ToList().ForEach(t => Walk(t.gameObject)); }
-            if (top != null) Walk(top); else roots.ToList().ForEach(Walk);
+            void Walk(GameObject go) { all.Add(go); go.transform.children.ForEach(t => Walk(t.gameObject)); }
+            if (top != null) Walk(top); else roots.ForEach(Walk);
             return all;
         }
 
-        public static IEnumerable<MonoBehaviour> Scripts() => Tree().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+        public static List<MonoBehaviour> Scripts() => Tree().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 
         /// <summary>Takes an object out of the scene, as a prefab asset that is only cloned.</summary>
         public static GameObject Asset(GameObject go)
@@ -243,7 +243,7 @@ namespace UnityEngine
         public static void Frame()
         {
             frame++;
-            List<MonoBehaviour> scripts = Scripts().ToList();
+            List<MonoBehaviour> scripts = Scripts();
             foreach (MonoBehaviour script in scripts.Where(s => !s.started))
             {
                 Awake(script);
