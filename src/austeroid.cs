@@ -14,7 +14,7 @@ public class austeroid : MonoBehaviour
     public static double maxHealth = 10000000000000d;
     public static double dmgall = 0f;
     public Color[] colors;
-    public static double health;
+    public static double health = maxHealth;
     public GameObject shoppnl;
     public Text dmgpersectxt;
     public Text dmgalltxt;
@@ -125,6 +125,8 @@ public class austeroid : MonoBehaviour
         for (int i = 0; i < 5; i++)
         {
             costdmgtxt[i].text = controller.KMBMaker(costdmg[i]);
+            lvldmgtxt[i].text = "LV " + lvldmg[i];
+            plusdmgtxt[i].text = "+" + controller.KMBMaker(plusdmg[i]);
             namedmgtxt[i].text = Languages.namedmgWord[menu.lang, i];
             descdmgtxt[i].text = Languages.descdmgWord[menu.lang, i];
             // Color 1 marks upgrades whose cost is at or above the total dealt, which is the same

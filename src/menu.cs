@@ -153,7 +153,7 @@ public class menu : MonoBehaviour
 		public int currentPlanet;
 		public double[] earnBuildingtype;
 		public int currentBuildingCount;
-		public bool zvukbool;
+		public bool zvukbool, pushbool;
 
 		public bool mapstudy, shopstudy, buildstudy, skillstudy, bonusstudy, startstudy, twoplanetstudy;
 		public int yesterdayDay, xPrestige, yesterdayAlways;
@@ -242,6 +242,7 @@ public class menu : MonoBehaviour
 			currentPlanet = sv.currentPlanet;
 			currentBuildingCount = sv.currentBuildingCount;
 			zvukbool = sv.zvukbool;
+			pushbool = sv.pushbool;
 
 			for (int i = 0; i < 10; ++i)
 				prestigeAccept[i] = sv.prestigeAccept[i];
@@ -310,6 +311,7 @@ public class menu : MonoBehaviour
 		sv.yesterdayDay = yesterdayDay;
 
 		sv.zvukbool = zvukbool;
+		sv.pushbool = pushbool;
 
 		sv.lang = lang;
 		sv.lvlSkill = new int[skillCount];
@@ -418,8 +420,6 @@ public class menu : MonoBehaviour
 
 		radiance.color = colorsforradiance[currentPlanet];
 
-		passivex2text.text = Languages.adsWords[lang, 4];
-
 		if (PlayerPrefs.HasKey("sv")) {
 			// Time away is measured from the clock saved in sv.date, so changing the device clock
 			// changes the offline reward.
@@ -490,11 +490,10 @@ public class menu : MonoBehaviour
 				langBttn.SetActive(true);
 			}
 		}
-		// A new calendar day (by DayOfYear) brings back the gift button and clears the ad counter;
-		// yesterdayDay is updated only when the gift is taken.
+		// A new calendar day (by DayOfYear) brings back the gift button; yesterdayDay is updated
+		// only when the gift is taken.
 		if (yesterdayDay < DateTime.Now.DayOfYear) {
 			dailyPresentBttn.SetActive(true);
-			Ads.countAds = 0;
 		} else {
 			dailyPresentBttn.SetActive(false);
 		}
@@ -503,6 +502,7 @@ public class menu : MonoBehaviour
 
 		// GENERATOR DAILY TASK
 		if (yesterdayAlways < DateTime.Now.DayOfYear) {
+			Ads.countAds = 0;
 			for (int i = 0; i < 3; ++i) {
 				typeTask[i] = UnityEngine.Random.Range(0, 6);
 				checkTask(i);
@@ -920,6 +920,7 @@ public class menu : MonoBehaviour
 		for (int i = 0; i < 5; ++i) {
 			menutxt[i].text = Languages.menuWord[lang, i];
 		}
+		passivex2text.text = Languages.adsWords[lang, 4];
 		// The language button shows the other language's label, taken from the opposite table.
 		if (lang == 0) {
 			menutxt[5].text = Languages.menuWord[0, 9];
@@ -1278,6 +1279,7 @@ public class menu : MonoBehaviour
 			} else {
 				sputniktxt.text = "X2 60 секунд";
 			}
+			checkPerSec();
 			StartCoroutine("x2bonus", z);
 		} else if (z == 5) {
 			for (int i = 0; i < 5; ++i) {
@@ -1288,6 +1290,7 @@ public class menu : MonoBehaviour
 			} else {
 				sputniktxt.text = "X2 60 секунд";
 			}
+			checkPerSec();
 			StartCoroutine("x2bonus", z);
 		} else if (z == 6) {
 			sputniktxt.text = controller.KMBMaker(controller.coin * 1.2f);
@@ -1495,6 +1498,7 @@ public class menu : MonoBehaviour
 		for (int i = 0; i < 5; ++i) {
 			koftypeBuilding[i] = 0.5f;
 		}
+		checkPerSec();
 		yield return new WaitForSeconds(1.3f);
 		fonsIMG[0].sprite = fonsSprite[currentPlanet];
 		// The second-planet lesson (index 13) is shown only on the first planet switch.

@@ -667,7 +667,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
     {
        UnlockPlanet = menu.currentPlanet;
         planets[menu.currentPlanet + 1].SetActive(false);
-        prestigepnl.SetActive(false);
+        prestigeClose();
         bestkm = 0;
 
     }

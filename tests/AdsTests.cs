@@ -42,6 +42,12 @@ namespace Tests
             play.Do("Ads smotr 2");
             Assert.Equal(140, controller.diamond);
             Assert.InRange(Ads.timer, 21599, 21600);
+
+            // The counter is cleared with the day's tasks, not at each start without the gift.
+            play.Restart();
+            Assert.Equal("Come tomorrow!", Play.Text("passivepnltxt3"));
+            play.Restart("sv", save => save["yesterdayAlways"] = DateTime.Now.DayOfYear - 1);
+            Assert.Equal("Check out 6 clips to get diamonds!", Play.Text("passivepnltxt3"));
         }
 
         [Fact]

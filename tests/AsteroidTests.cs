@@ -12,6 +12,7 @@ namespace Tests
             Assert.True(Play.Shown("canvasAusteroid"));
             Assert.False(Play.Shown("shuttleBar"));
 
+            Assert.Equal("9.99T / 10T", Play.Text("dmgoffmaxtxt"));
             double dealt = austeroid.dmgall, health = austeroid.health;
             play.Do("wait 3");
             Assert.Equal(3, austeroid.dmgall - dealt);
@@ -27,6 +28,9 @@ namespace Tests
             Assert.Equal(2, austeroid.dmg);
             Assert.Equal(40, austeroid.dmgall, 0);
             Assert.Equal("30", Play.Text("damageCost0"));
+            Assert.Equal("LV 1", Play.Text("damageLvl0"));
+            // The next bonus is 1.15, which KMBMaker truncates from 114.99... hundredths.
+            Assert.Equal("+1.14", Play.Text("damagePlus0"));
             play.Do("austeroid buydamage 1");
             Assert.Equal(2, austeroid.dmg);
 

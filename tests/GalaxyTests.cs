@@ -66,6 +66,7 @@ namespace Tests
             Assert.True(Play.Find("skill19").activeSelf);
             Assert.False(Play.Find("skill20").activeSelf);
             Assert.Equal("0 / 10", Play.Text("buildingforplanet"));
+            Assert.Equal("6 / SEC", Play.Text("coinPerSectxt"));
             Assert.Equal("SECOND PLANET", Play.Text("upteachtxt"));
             Assert.Contains("fb_mobile_level_achieved fb_content_id=level1,", play.Output);
         }
@@ -86,6 +87,7 @@ namespace Tests
             Assert.Equal("10", Play.Text("building0 cost"));
             Assert.Equal("LV 0", Play.Text("skill0 lvl"));
             Assert.False(Play.Shown("prestigepnl"));
+            Assert.True(Play.Find("shuttleHUD").activeSelf);
 
             play.Do("menu buySkill 0", "menu buyBuilding 0");
             Assert.Equal("5 / SEC", Play.Text("coinPerSectxt"));

@@ -40,9 +40,14 @@ namespace Tests
             Assert.True(present.interactable);
             Assert.Equal("Sputnik", Play.Find("sputnik").GetComponent<Animator>().state);
             controller.coin = 100;
+            play.Do("menu buySkill 0", "menu buyBuilding 0");
+            controller.coin = 100;
             controller.peopleCount = 100;
             play.Do("menu presentGet");
             Assert.True(Gifted());
+            // A present's x2 on the first type doubles the income shown and paid by swipes.
+            for (int tries = 0; tries < 100 && Menu.x2[0] == 1; tries++) play.Do("menu presentGet");
+            Assert.Equal("3 / SEC", Play.Text("coinPerSectxt"));
         }
 
         [Fact]
@@ -60,10 +65,15 @@ namespace Tests
             Assert.Equal("РУССКИЙ", Play.Text("menutxt5"));
             Assert.Equal("ЗВУК: ВЫКЛ", Play.Text("menutxt6"));
             Assert.True(Play.Find("music").GetComponent<AudioSource>().mute);
+            Assert.Equal("x2 пассивный доход!", Play.Text("passivex2text"));
 
             play.Do("menu pushoffon", "NotifScripts settingsPush");
             Assert.Equal("PUSH УВЕДОМЛЕНИЯ: ВЫКЛ", Play.Text("pushtxt"));
             Assert.EndsWith("Notifications cancelled: 1", play.Output.Trim());
+            int said = play.Output.Length;
+            play.Restart();
+            Assert.Equal("PUSH УВЕДОМЛЕНИЯ: ВЫКЛ", Play.Text("pushtxt"));
+            Assert.DoesNotContain("in 12:00:00", play.Output.Substring(said));
             play.Do("menu pushoffon", "NotifScripts settingsPush");
             Assert.Matches(@"in 12:00:00 \(at [-0-9: ]+\): Вас ждет ваш доход!", play.Output);
         }
