@@ -38,15 +38,15 @@ namespace Example
         {
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) return;
-            float number = words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 0;
+            float Number() => words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 0;
             switch (words[0])
             {
                 case "wait": Frames(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
                 case "pause": Host.Send("OnApplicationPause", true); break;
                 case "resume": Host.Send("OnApplicationPause", false); break;
-                case "show": Show(words.Length > 1 ? words[1] : ""); break;
-                case "swipe": Swipe(Script(words[1]), number); break;
-                case "hold": Hold(Script(words[1]), number); break;
+                case "show": Show(string.Join(" ", words.Skip(1))); break;
+                case "swipe": Swipe(Script(words[1]), Number()); break;
+                case "hold": Hold(Script(words[1]), Number()); break;
                 default: Press(words[0], words.Length > 1 ? words[1] : "", words.Skip(2).Select(int.Parse).ToArray()); break;
             }
         }

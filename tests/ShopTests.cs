@@ -27,6 +27,8 @@ namespace Tests
             Assert.Equal(14, controller.coin);
             Assert.Equal(2, controller.coinPerSec);
             Assert.Equal("Purchased", Play.Text("building0 cost"));
+            play.Do("show building0 cost");
+            Assert.EndsWith("building0 cost: Purchased", play.Output.Trim());
             Assert.Equal("5", Play.Text("building1 cost"));
             Assert.Equal("1", Play.Text("koftypeBuilding0"));
             Assert.True(Play.Shown("decoration0"));
