@@ -39,15 +39,23 @@ namespace Example
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) return;
             float Number() => words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 0;
-            switch (words[0])
+            try
             {
-                case "wait": Frames(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
-                case "pause": Host.Send("OnApplicationPause", true); break;
-                case "resume": Host.Send("OnApplicationPause", false); break;
-                case "show": Show(string.Join(" ", words.Skip(1))); break;
-                case "swipe": Swipe(Script(words[1]), Number()); break;
-                case "hold": Hold(Script(words[1]), Number()); break;
-                default: Press(words[0], words.Length > 1 ? words[1] : "", words.Skip(2).Select(int.Parse).ToArray()); break;
+                switch (words[0])
+                {
+                    case "wait": Frames(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
+                    case "pause": Host.Send("OnApplicationPause", true); break;
+                    case "resume": Host.Send("OnApplicationPause", false); break;
+                    case "show": Show(string.Join(" ", words.Skip(1))); break;
+                    case "swipe": Swipe(Script(words[1]), Number()); break;
+                    case "hold": Hold(Script(words[1]), Number()); break;
+                    default: Press(words[0], words.Length > 1 ? words[1] : "", words.Skip(2).Select(int.Parse).ToArray()); break;
+                }
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is IndexOutOfRangeException)
+            {
+                // A missing or mistyped number: the line is skipped, as an unknown button is.
+                Console.WriteLine("Did not understand: " + line);
             }
         }
 
