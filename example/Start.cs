@@ -123,9 +123,10 @@ namespace Example
             return touch;
         }
 
+        /// <summary>As in Unity, the lift reaches only a script that also takes the press (IPointerDownHandler).</summary>
         void Up(MonoBehaviour area, PointerEventData touch)
         {
-            (area as IPointerUpHandler)?.OnPointerUp(touch);
+            if (area is IPointerDownHandler) (area as IPointerUpHandler)?.OnPointerUp(touch);
             Host.Frame();
         }
 

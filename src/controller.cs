@@ -8,7 +8,7 @@ using System;
 /// <summary>
 /// Swipe input for coins, coin totals with "svv" persistence, and the shared number formatter.
 /// </summary>
-public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler , IDragHandler
+public class controller : MonoBehaviour , IBeginDragHandler , IPointerDownHandler , IPointerUpHandler , IDragHandler
 {
 
     public static double peopleCount = 0f;
@@ -74,6 +74,11 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler 
     }
     private Save svv = new Save();
 
+    // Unity sends OnPointerUp only to an object that takes OnPointerDown.
+    public void OnPointerDown(PointerEventData eventData)
+    {
+    }
+
     public void OnBeginDrag(PointerEventData eventData)
     {
         // Tracks a single pointer; later fingers are ignored until the tracked one lifts.
@@ -110,9 +115,9 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler 
         if (eventData.pointerId == pointerID)
         {
             currentVec = eventData.position;
-            // Pays once the distance from the screen origin changes by more than 180 pixels, then
-            // resets the reference, so a long swipe pays several times.
-            if (Mathf.Abs(currentVec.magnitude - zapVec.magnitude) > 180f)
+            // Pays once the finger has moved more than 180 pixels, then resets the reference, so a
+            // long swipe pays several times.
+            if (Vector2.Distance(currentVec, zapVec) > 180f)
             {
                 zapVec = eventData.position;
                 // Each swipe step pays a fifth of a second of income, and the same amount goes to
@@ -211,7 +216,7 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler 
             num2 = (double)((int)(num2 * 100.0)) / 100f;
             text = "ab";
         }
-        else if (num < 1E+23)
+        else if (num < 1E+24)
         {
             num2 = (double)num / 1E+21;
             num2 = (double)((int)(num2 * 100.0)) / 100f;
@@ -223,7 +228,7 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerUpHandler 
             num2 = (double)((int)(num2 * 100.0)) / 100f;
             text = "ad";
         }
-        else if (num < 1E+26)
+        else if (num < 1E+27)
         {
             num2 = (double)num / 1E+24;
             num2 = (double)((int)(num2 * 100.0)) / 100f;

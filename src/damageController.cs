@@ -4,13 +4,18 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Swipe input for the asteroid, using the same single-pointer 180-pixel rule as the coin swipe.
 /// </summary>
-public class damageController : MonoBehaviour , IBeginDragHandler , IPointerUpHandler , IDragHandler
+public class damageController : MonoBehaviour , IBeginDragHandler , IPointerDownHandler , IPointerUpHandler , IDragHandler
 {
     Vector2 zapVec, currentVec;
     public GameObject hide;
 
     int pointerID;
     bool touched;
+
+    // Unity sends OnPointerUp only to an object that takes OnPointerDown.
+    public void OnPointerDown(PointerEventData eventData)
+    {
+    }
 
     public void OnBeginDrag(PointerEventData eventData)
     {
@@ -27,9 +32,8 @@ public class damageController : MonoBehaviour , IBeginDragHandler , IPointerUpHa
         if (eventData.pointerId == pointerID)
         {
             currentVec = eventData.position;
-            // Compares the distance from the screen origin, not the distance moved, so a swipe
-            // along an arc around the origin never pays.
-            if (Mathf.Abs(currentVec.magnitude - zapVec.magnitude) > 180f)
+            // Deals damage once the finger has moved more than 180 pixels since the last hit.
+            if (Vector2.Distance(currentVec, zapVec) > 180f)
             {
                 zapVec = eventData.position;
                 // Each swipe step deals a fifth of the per-second damage to both the total and the

@@ -471,13 +471,13 @@ public class menu : MonoBehaviour
 			// After more than one day without a task reset, people are lost at 10% per day since
 			// the last daily gift, capped at 90%. For example, 3 days loses 30% and 12 days loses
 			// 90%.
-			if (DateTime.Now.DayOfYear - yesterdayAlways > 1) {
+			if (daysSince(yesterdayAlways) > 1) {
 				diypeoplepnl.SetActive(true);
 				double a;
-				if ((DateTime.Now.DayOfYear - yesterdayDay) >= 9) {
+				if (daysSince(yesterdayDay) >= 9) {
 					a = 0.9 * controller.peopleCount;
 				} else {
-					a = (DateTime.Now.DayOfYear - yesterdayDay) * 0.1 * controller.peopleCount;
+					a = daysSince(yesterdayDay) * 0.1 * controller.peopleCount;
 				}
 				diypeopletxt.text = Languages.menuWord[lang, 17] + a + Languages.menuWord[lang, 18];
 				controller.peopleCount -= a;
@@ -490,9 +490,9 @@ public class menu : MonoBehaviour
 				langBttn.SetActive(true);
 			}
 		}
-		// A new calendar day (by DayOfYear) brings back the gift button; yesterdayDay is updated
-		// only when the gift is taken.
-		if (yesterdayDay < DateTime.Now.DayOfYear) {
+		// Another calendar day (by DayOfYear, so New Year too) brings back the gift button;
+		// yesterdayDay is updated only when the gift is taken.
+		if (yesterdayDay != DateTime.Now.DayOfYear) {
 			dailyPresentBttn.SetActive(true);
 		} else {
 			dailyPresentBttn.SetActive(false);
@@ -501,7 +501,7 @@ public class menu : MonoBehaviour
 		StartCoroutine("passiveEarn");
 
 		// GENERATOR DAILY TASK
-		if (yesterdayAlways < DateTime.Now.DayOfYear) {
+		if (yesterdayAlways != DateTime.Now.DayOfYear) {
 			Ads.countAds = 0;
 			for (int i = 0; i < 3; ++i) {
 				typeTask[i] = UnityEngine.Random.Range(0, 6);
@@ -529,6 +529,15 @@ public class menu : MonoBehaviour
 			galaxynametxt[i] = galaxypnl[i].gameObject.transform.GetChild(0).GetComponent<Text>();
 		}
 
+	}
+
+	/// <summary>
+	/// Days from a saved DayOfYear to today; a day later in the calendar than today was last year's.
+	/// </summary>
+	int daysSince(int dayOfYear)
+	{
+		int days = DateTime.Now.DayOfYear - dayOfYear;
+		return days < 0 ? days + (DateTime.IsLeapYear(DateTime.Now.Year - 1) ? 366 : 365) : days;
 	}
 
 	/// <summary>
@@ -573,7 +582,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			} else if (i == 1) {
@@ -581,7 +590,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			} else {
@@ -589,7 +598,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			}
@@ -866,8 +875,8 @@ public class menu : MonoBehaviour
 
 	public void Update()
 	{
-		// Restarts the music once playback reaches the clip's end, and only while sound is on.
-		if (music.length == audioformusic.time && zvukbool) {
+		// Restarts the music once playback has stopped at the clip's end, and only while sound is on.
+		if (!audioformusic.isPlaying && zvukbool) {
 			audioformusic.time = 0;
 			audioformusic.clip = music;
 			audioformusic.Play();

@@ -204,8 +204,8 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
 
 
             // StartCoroutine runs fuelemptycor up to its first yield at once, so fuelEmpty is
-            // already true on the next frame and the coroutine starts only once.
-            if (fuelnow <= 0f && !fuelEmpty) //если топлива нет и экспедиция не закончилась
+            // already true on the next frame; it starts only in flight, so once per flight.
+            if (fuelnow <= 0f && !fuelEmpty && moveShuttle) //если топлива нет и экспедиция не закончилась
             {
 
                 moveShuttle = false;
@@ -233,9 +233,9 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
 
             // At planet 0, holding from an empty red zone reaches 1 after 100 frames.
             redZone += redzoneminus; //прибавление к красной зоне
-            // shuttleBoom is set at the start of shuttleboomienum, so one explosion sequence runs
-            // per flight.
-            if (redZone >= 1f && !shuttleBoom) //проверка, не взорвался ли уже шатл
+            // shuttleBoom is set at the start of shuttleboomienum, and it starts only in flight, so
+            // one explosion sequence runs per flight.
+            if (redZone >= 1f && !shuttleBoom && moveShuttle) //проверка, не взорвался ли уже шатл
             {
 
                 moveShuttle = false;
@@ -300,7 +300,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
             // hence the 0.4 arrival radius.
             shuttle.transform.localPosition = Vector3.Lerp(shuttle.transform.localPosition, planetPos[menu.currentPlanet + 1], SpeedNow);
             
-            shuttle.transform.localRotation = Quaternion.Euler(0f, rotX[menu.currentPlanet + 1].y, 0f); // поворот локальный по оси игрик относится к поворотам в локал пространстве
+            shuttle.transform.localRotation = Quaternion.Euler(0f, rotX[menu.currentPlanet + 1].eulerAngles.y, 0f); // поворот локальный по оси игрик относится к поворотам в локал пространстве
             Vector3 camObjpos = new Vector3(shuttle.transform.position.x, shuttle.transform.position.y, shuttle.transform.position.z - 21.5f); // исходная точка камеры в экспедиции
             camObj.transform.position = Vector3.Lerp(camObj.transform.position, camObjpos, Time.deltaTime * 5); // лерп камеры в одну из этой точки
 

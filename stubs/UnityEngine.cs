@@ -416,6 +416,7 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero => new Vector2(0, 0);
         public float magnitude => MathF.Sqrt(x * x + y * y);
+        public static float Distance(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y).magnitude;
         public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
     }
@@ -448,6 +449,18 @@ namespace UnityEngine
             {
                 float n = MathF.Sqrt(x * x + y * y + z * z + w * w);
                 return n < 1e-9f ? identity : new Quaternion(x / n, y / n, z / n, w / n);
+            }
+        }
+
+        /// <summary>The angles in degrees, 0 to 360, that Euler turns back into this rotation.</summary>
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                static float Degrees(float radians) => (radians * 180f / MathF.PI + 360f) % 360f;
+                return new Vector3(Degrees(MathF.Asin(Math.Clamp(2 * (w * x - y * z), -1f, 1f))),
+                    Degrees(MathF.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
+                    Degrees(MathF.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
             }
         }
 
@@ -518,7 +531,9 @@ namespace UnityEngine
         public AudioClip clip;
         public float time;
         public bool mute;
-        public void Play() => time = 0;
+        /// <summary>Set by Play; nothing is played, so a clip never ends here.</summary>
+        public bool isPlaying { get; private set; }
+        public void Play() { time = 0; isPlaying = true; }
     }
 }
 

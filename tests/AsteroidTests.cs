@@ -19,9 +19,13 @@ namespace Tests
             Assert.Equal(health - 3, austeroid.health);
             Assert.Equal("1/ SEC", Play.Text("dmgpersectxt"));
 
-            dealt = austeroid.dmgall;
-            play.Do("swipe damageController 1000");
-            Assert.Equal(0.6, (austeroid.dmgall - dealt) % 1, 6);
+            // A pay each 180 pixels moved: the start moves 20 a frame, so 900 pixels pay 4 times.
+            for (int swipe = 0; swipe < 2; swipe++)
+            {
+                dealt = austeroid.dmgall;
+                play.Do("swipe damageController 900");
+                Assert.Equal(0.8, (austeroid.dmgall - dealt) % 1, 6);
+            }
 
             austeroid.dmgall = 50;
             play.Do("austeroid buydamage 0");

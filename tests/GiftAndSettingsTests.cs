@@ -29,6 +29,9 @@ namespace Tests
             Assert.False(Play.Shown("textPnl"));
             play.Restart();
             Assert.False(Play.Shown("dailyPresentBttn"));
+            // A day of last year later in the calendar than today: the year has turned since.
+            play.Restart("sv", save => save["yesterdayDay"] = DateTime.Now.AddDays(-364).DayOfYear);
+            Assert.True(Play.Shown("dailyPresentBttn"));
         }
 
         [Fact]

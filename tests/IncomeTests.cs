@@ -41,13 +41,14 @@ namespace Tests
         [Theory]
         [InlineData(3, 70)]
         [InlineData(12, 10)]
+        [InlineData(364, 10)]
         public void PeopleAreLostATenthADayAwayUpToNineTenths(int days, double left)
         {
             using var play = new Play();
             controller.peopleCount = 100;
             play.Do("wait 0.1");
-            int today = DateTime.Now.DayOfYear;
-            play.RestartAfter(TimeSpan.FromMinutes(1), save => { save["yesterdayAlways"] = today - days; save["yesterdayDay"] = today - days; });
+            int then = DateTime.Now.AddDays(-days).DayOfYear;
+            play.RestartAfter(TimeSpan.FromMinutes(1), save => { save["yesterdayAlways"] = then; save["yesterdayDay"] = then; });
             Assert.Equal(left, controller.peopleCount, 6);
             Assert.True(Play.Shown("diypeoplepnl"));
             Assert.StartsWith("While you were away, the planet disappeared " + (100 - left), Play.Text("diypeopletxt"));

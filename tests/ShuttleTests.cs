@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -19,10 +20,13 @@ namespace Tests
         public void HoldingFliesTheShuttleOnFuelAndAFullRedZoneExplodesIt()
         {
             using var play = OnTheMap();
+            Play.Script<shuttelController>().rotX[1] = Quaternion.Euler(0, 90, 0);
             play.Do("shuttelController explorere");
             Assert.True(Play.Shown("shuttle"));
             Assert.Equal("TAP AND HOLD", Play.Text("shuttleTeachtxt"));
             play.Do("hold shuttelController 1");
+            // The shuttle turns to the next planet's heading, 90 degrees about y.
+            Assert.Equal(MathF.Sqrt(0.5f), Play.Find("shuttle").transform.localRotation.y, 4);
             Assert.False(Play.Shown("shuttleTeachpnl"));
             Assert.Equal(1 - 30 / 180f, Slider("fuelSlider"), 3);
             Assert.InRange(Slider("redZoneSlider"), 0.58f, 0.6f);
@@ -47,6 +51,11 @@ namespace Tests
             Assert.False(Play.Shown("shuttleExplosion"));
             play.Do("wait 2.1");
             Assert.False(Play.Shown("shuttle"));
+
+            // Holding on after the flight has ended ends nothing more: the next flight goes on.
+            play.Do("hold shuttelController 2", "shuttelController explorere", "wait 2.1");
+            Assert.True(Play.Shown("shuttle"));
+            Assert.True(Play.Shown("galaxyPlanet1"));
         }
 
         [Fact]

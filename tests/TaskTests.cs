@@ -50,6 +50,20 @@ namespace Tests
             play.RestartAfter(TimeSpan.FromMinutes(1), save => save["yesterdayAlways"] = DateTime.Now.DayOfYear - 1);
             Assert.Equal(new float[3], menu.sumNow);
             Assert.Equal(3, menu.typeTask.Distinct().Count());
+
+            menu.sumNow[0] = 1;
+            play.Do("wait 0.1");
+            play.RestartAfter(TimeSpan.FromMinutes(1), save => save["yesterdayAlways"] = DateTime.Now.AddDays(-364).DayOfYear);
+            Assert.Equal(new float[3], menu.sumNow);
+        }
+
+        [Fact]
+        public void APeopleTaskAsksFor110To200PercentOfThePeople()
+        {
+            using var play = new Play();
+            controller.peopleCount = 100;
+            Offer(1, 0, 2);
+            Assert.InRange(menu.summaMax[0], 110, 200);
         }
 
         [Fact]
