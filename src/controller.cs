@@ -171,196 +171,196 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerDownHandle
     /// </summary>
     public static string KMBMaker(double num)
     {
-        double num2;
-        string text;
+        double scaled;
+        string suffix;
         if (num < 1000.0)
         {
-            num2 = (double)num;
+            scaled = num;
             // Multiplying by 100 and casting to int drops anything after two decimals.
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "";
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "";
         }
         else if (num < 1000000.0)
         {
-            num2 = (double)num / 1000.0;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "K";
+            scaled = num / 1000.0;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "K";
         }
         else if (num < 1000000000.0)
         {
-            num2 = (double)num / 1000000.0;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "M";
+            scaled = num / 1000000.0;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "M";
         }
         else if (num < 1000000000000.0)
         {
-            num2 = (double)num / 1000000000.0;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "B";
+            scaled = num / 1000000000.0;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "B";
         }
         else if (num < 1E+15)
         {
-            num2 = (double)num / 1000000000000.0;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "T";
+            scaled = num / 1000000000000.0;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "T";
         }
         else if (num < 1E+18)
         {
-            num2 = (double)num / 1E+15;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "aa";
+            scaled = num / 1E+15;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "aa";
         }
         else if (num < 1E+21)
         {
-            num2 = (double)num / 1E+18;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ab";
+            scaled = num / 1E+18;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ab";
         }
         else if (num < 1E+24)
         {
-            num2 = (double)num / 1E+21;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ac";
+            scaled = num / 1E+21;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ac";
         }
         else if (num < 1E+24)
         {
-            num2 = (double)num / 1E+21;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ad";
+            scaled = num / 1E+21;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ad";
         }
         else if (num < 1E+27)
         {
-            num2 = (double)num / 1E+24;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ae";
+            scaled = num / 1E+24;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ae";
         }
         else if (num < 1E+27)
         {
-            num2 = (double)num / 1E+24;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "af";
+            scaled = num / 1E+24;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "af";
         }
         else if (num < 1E+30)
         {
-            num2 = (double)num / 1E+27;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ag";
+            scaled = num / 1E+27;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ag";
         }
         else if (num < 1E+33)
         {
-            num2 = (double)num / 1E+30;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ah";
+            scaled = num / 1E+30;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ah";
         }
         else if (num < 1E+36)
         {
-            num2 = (double)num / 1E+33;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ai";
+            scaled = num / 1E+33;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ai";
         }
         else if (num < 1E+39)
         {
-            num2 = (double)num / 1E+36;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "aj";
+            scaled = num / 1E+36;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "aj";
         }
         else if (num < 1E+42)
         {
-            num2 = (double)num / 1E+39;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ak";
+            scaled = num / 1E+39;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ak";
         }
         else if (num < 1E+45)
         {
-            num2 = (double)num / 1E+42;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "al";
+            scaled = num / 1E+42;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "al";
         }
         else if (num < 1E+48)
         {
-            num2 = (double)num / 1E+45;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "am";
+            scaled = num / 1E+45;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "am";
         }
         else if (num < 1E+51)
         {
-            num2 = (double)num / 1E+48;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "an";
+            scaled = num / 1E+48;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "an";
         }
         else if (num < 1E+54)
         {
-            num2 = (double)num / 1E+51;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ao";
+            scaled = num / 1E+51;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ao";
         }
         else if (num < 1E+57)
         {
-            num2 = (double)num / 1E+54;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ap";
+            scaled = num / 1E+54;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ap";
         }
         else if (num < 1E+60)
         {
-            num2 = (double)num / 1E+57;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "aq";
+            scaled = num / 1E+57;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "aq";
         }
         else if (num < 1E+63)
         {
-            num2 = (double)num / 1E+60;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ar";
+            scaled = num / 1E+60;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ar";
         }
         else if (num < 1E+66)
         {
-            num2 = (double)num / 1E+63;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "as";
+            scaled = num / 1E+63;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "as";
         }
         else if (num < 1E+69)
         {
-            num2 = (double)num / 1E+66;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "at";
+            scaled = num / 1E+66;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "at";
         }
         else if (num < 1E+72)
         {
-            num2 = (double)num / 1E+69;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "au";
+            scaled = num / 1E+69;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "au";
         }
         else if (num < 1E+75)
         {
-            num2 = (double)num / 1E+72;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "av";
+            scaled = num / 1E+72;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "av";
         }
         else if (num < 1E+78)
         {
-            num2 = (double)num / 1E+75;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "aw";
+            scaled = num / 1E+75;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "aw";
         }
         else if (num < 1E+81)
         {
-            num2 = (double)num / 1E+78;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ax";
+            scaled = num / 1E+78;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ax";
         }
         else if (num < 1E+84)
         {
-            num2 = (double)num / 1E+81;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "ay";
+            scaled = num / 1E+81;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "ay";
         }
         else
         {
-            num2 = (double)num / 1E+84;
-            num2 = (double)((int)(num2 * 100.0)) / 100f;
-            text = "az";
+            scaled = num / 1E+84;
+            scaled = (double)((int)(scaled * 100.0)) / 100f;
+            suffix = "az";
         }
-        return num2.ToString() + text;
+        return scaled.ToString() + suffix;
     }
 
 
