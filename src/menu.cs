@@ -362,20 +362,18 @@ public class menu : MonoBehaviour
 		currentPlanetObj = Instantiate(planetsPrefab[currentPlanet], new Vector3(0, -0.5f, 0), Quaternion.identity);
 		currentPlanetObj.transform.SetParent(onlyPlanet.transform, true);
 
-		int z = 0;
 		// Number of planet decorations to show, one per tenth of the building target. For example,
 		// 6 of 20 buildings gives round(6 / 2.0) = 3 decorations.
-		z = Mathf.RoundToInt(currentBuildingCount / (buildingCountforplanet[currentPlanet + 1] / 10f));
-		for (int i = 0; i < z; ++i) {
+		int decorations = Mathf.RoundToInt(currentBuildingCount / (buildingCountforplanet[currentPlanet + 1] / 10f));
+		for (int i = 0; i < decorations; ++i) {
 			onlyPlanet.gameObject.transform.GetChild(0).GetChild(0).GetChild(i).gameObject.SetActive(true);
 		}
 
-		int b = 0;
 		// Same tenths rule for the people figures, capped at 10 because the pool has ten children.
 		// For example, 350 of 1000 people gives round(3.5) = 4.
-		b = Mathf.RoundToInt((float)(controller.peopleCount / (peopleCountforplanet[currentPlanet + 1] / 10)));
-		if (b > 10) b = 10;
-		for (int i = 0; i < b; ++i) {
+		int figures = Mathf.RoundToInt((float)(controller.peopleCount / (peopleCountforplanet[currentPlanet + 1] / 10)));
+		if (figures > 10) figures = 10;
+		for (int i = 0; i < figures; ++i) {
 			peoplePool.gameObject.transform.GetChild(i).gameObject.SetActive(true);
 		}
 
@@ -473,14 +471,14 @@ public class menu : MonoBehaviour
 			// 90%.
 			if (daysSince(yesterdayAlways) > 1) {
 				diypeoplepnl.SetActive(true);
-				double a;
+				double lost;
 				if (daysSince(yesterdayDay) >= 9) {
-					a = 0.9 * controller.peopleCount;
+					lost = 0.9 * controller.peopleCount;
 				} else {
-					a = daysSince(yesterdayDay) * 0.1 * controller.peopleCount;
+					lost = daysSince(yesterdayDay) * 0.1 * controller.peopleCount;
 				}
-				diypeopletxt.text = Languages.menuWord[lang, 17] + a + Languages.menuWord[lang, 18];
-				controller.peopleCount -= a;
+				diypeopletxt.text = Languages.menuWord[lang, 17] + lost + Languages.menuWord[lang, 18];
+				controller.peopleCount -= lost;
 			}
 		} else {
 			if (!startstudy) {
@@ -722,7 +720,7 @@ public class menu : MonoBehaviour
 		}
 	}
 
-	int localIndex;
+	int teachIndex;
 
 	public void SkipTeach()
 	{
@@ -731,9 +729,9 @@ public class menu : MonoBehaviour
 
 	IEnumerator skipteachcor()
 	{
-		if (localIndex == 3) {
+		if (teachIndex == 3) {
 			shopstudy = true;
-		} else if (localIndex == 5) {
+		} else if (teachIndex == 5) {
 			buildstudy = true;
 		}
 		// Finishing the shop lesson (3) goes straight on to the building lesson (5) instead of
@@ -749,20 +747,20 @@ public class menu : MonoBehaviour
 				HUD.SetActive(true);
 				HUD.GetComponent<Animator>().Play("HUDown");
 			}
-			if (localIndex == 1) {
+			if (teachIndex == 1) {
 				startstudy = true;
-			} else if (localIndex == 7) {
+			} else if (teachIndex == 7) {
 				skillstudy = true;
-			} else if (localIndex == 9) {
+			} else if (teachIndex == 9) {
 				bonusstudy = true;
-			} else if (localIndex == 11) {
+			} else if (teachIndex == 11) {
 				mapstudy = true;
-			} else if (localIndex == 13) {
+			} else if (teachIndex == 13) {
 				twoplanetstudy = true;
 			}
 			StopCoroutine("teachCor");
 		}
-		tutorialAchived("tutorial_" + localIndex, "Completed_tutorial_" + localIndex, "1");
+		tutorialAchived("tutorial_" + teachIndex, "Completed_tutorial_" + teachIndex, "1");
 	}
 
 	/// <summary>
@@ -775,29 +773,25 @@ public class menu : MonoBehaviour
 		teachpnl.SetActive(true);
 		teachpnl.GetComponent<Animator>().Play("upTeach");
 
-		localIndex = index;
+		teachIndex = index;
 
 		skiptxt.text = Languages.menuWord[lang, 21];
 
 		upteachtxt.text = Languages.teachNameWord[lang, index];
-		int i = 0;
 		string vvod = "";
 		for (int j = 0; j < Languages.teachWord[lang, index].Length; ++j) {
-			vvod += Languages.teachWord[lang, index][i].ToString();
+			vvod += Languages.teachWord[lang, index][j].ToString();
 			teachtxt.text = vvod;
-			i++;
 			yield return new WaitForSeconds(0.04f);
 		}
 
 		yield return new WaitForSeconds(3);
 		vvod = " ";
-		i = 0;
 
 		yield return new WaitForSeconds(0.1f);
 		for (int j = 0; j < Languages.teachWord[lang, index + 1].Length; ++j) {
-			vvod += Languages.teachWord[lang, index + 1][i].ToString();
+			vvod += Languages.teachWord[lang, index + 1][j].ToString();
 			teachtxt.text = vvod;
-			i++;
 			yield return new WaitForSeconds(0.04f);
 		}
 		yield return new WaitForSeconds(3);
@@ -822,7 +816,6 @@ public class menu : MonoBehaviour
 			}
 			vvod = " ";
 			teachtxt.text = vvod;
-			i = 0;
 			if (index == 1) {
 				startstudy = true;
 			} else if (index == 7) {
@@ -974,12 +967,12 @@ public class menu : MonoBehaviour
 
 			// Progress ratio for the slider, clamped to 1 so that overshooting still shows a full
 			// bar.
-			float hh = sumNow[i] / summaMax[i];
-			if (hh > 1) {
-				hh = 1;
+			float progress = sumNow[i] / summaMax[i];
+			if (progress > 1) {
+				progress = 1;
 			}
 
-			sliderTask[i].value = hh;
+			sliderTask[i].value = progress;
 		}
 
 		if (camForward) {
@@ -989,7 +982,7 @@ public class menu : MonoBehaviour
 		}
 		if (camBack) {
 			Quaternion target = Quaternion.identity;
-			cam.transform.parent.gameObject.GetComponent<Transform>().position = Vector3.Lerp(cam.transform.parent.gameObject.GetComponent<Transform>().position, new Vector3(0, -1, -10), 0.07f);
+			cam.transform.parent.position = Vector3.Lerp(cam.transform.parent.position, new Vector3(0, -1, -10), 0.07f);
 			cam.transform.localPosition = Vector3.Lerp(cam.transform.localPosition, new Vector3(0, 0, 0), 0.07f);
 			cam.transform.localRotation = Quaternion.Lerp(cam.transform.localRotation, target, 0.07f);
 		}
@@ -1041,23 +1034,23 @@ public class menu : MonoBehaviour
 	{
 		for (int i = 0; i < skillCount; ++i) {
 			if (controller.coin >= costSkill[i]) {
-				skillBttnImage[i].GetComponent<Image>().color = colors[5];
+				skillBttnImage[i].color = colors[5];
 			} else {
-				skillBttnImage[i].GetComponent<Image>().color = colors[3];
+				skillBttnImage[i].color = colors[3];
 			}
 		}
 		for (int i = 0; i < buildCount; ++i) {
 			if (controller.coin >= costBuild) {
-				BuildBttnImage[i].GetComponent<Image>().color = colors[4];
+				BuildBttnImage[i].color = colors[4];
 			} else {
-				BuildBttnImage[i].GetComponent<Image>().color = colors[3];
+				BuildBttnImage[i].color = colors[3];
 			}
 		}
 		for (int i = 0; i < bonusCount; ++i) {
 			if (controller.diamond >= costbonus[i]) {
-				BonusBttnImage[i].GetComponent<Image>().color = colors[6];
+				BonusBttnImage[i].color = colors[6];
 			} else {
-				BonusBttnImage[i].GetComponent<Image>().color = colors[3];
+				BonusBttnImage[i].color = colors[3];
 			}
 		}
 	}
@@ -1107,8 +1100,8 @@ public class menu : MonoBehaviour
 			audioforzvuk.Play();
 		}
 		// Integer Range(0, 10) makes the satellite appear on about one close in ten.
-		int z = UnityEngine.Random.Range(0, 10);
-		if (z == 3) {
+		int roll = UnityEngine.Random.Range(0, 10);
+		if (roll == 3) {
 			sputnik.GetComponent<Animator>().Play("Sputnik");
 			sputnik.gameObject.transform.GetChild(2).GetComponent<Button>().interactable = true;
 		}
@@ -1209,8 +1202,8 @@ public class menu : MonoBehaviour
 			audioforzvuk.clip = zvuki[0];
 			audioforzvuk.Play();
 		}
-		int z = UnityEngine.Random.Range(0, 10);
-		if (z == 3) {
+		int roll = UnityEngine.Random.Range(0, 10);
+		if (roll == 3) {
 			sputnik.GetComponent<Animator>().Play("Sputnik");
 			sputnik.gameObject.transform.GetChild(2).GetComponent<Button>().interactable = true;
 		}
@@ -1228,8 +1221,8 @@ public class menu : MonoBehaviour
 			audioforzvuk.clip = zvuki[0];
 			audioforzvuk.Play();
 		}
-		int z = UnityEngine.Random.Range(0, 10);
-		if (z == 3) {
+		int roll = UnityEngine.Random.Range(0, 10);
+		if (roll == 3) {
 			sputnik.GetComponent<Animator>().Play("Sputnik");
 			sputnik.gameObject.transform.GetChild(2).GetComponent<Button>().interactable = true;
 		}
@@ -1247,8 +1240,8 @@ public class menu : MonoBehaviour
 			audioforzvuk.clip = zvuki[0];
 			audioforzvuk.Play();
 		}
-		int z = UnityEngine.Random.Range(0, 10);
-		if (z == 3) {
+		int roll = UnityEngine.Random.Range(0, 10);
+		if (roll == 3) {
 			sputnik.GetComponent<Animator>().Play("Sputnik");
 			sputnik.gameObject.transform.GetChild(2).GetComponent<Button>().interactable = true;
 		}
@@ -1266,8 +1259,8 @@ public class menu : MonoBehaviour
 			audioforzvuk.clip = zvuki[1];
 			audioforzvuk.Play();
 		}
-		int z = UnityEngine.Random.Range(0, 10);
-		if (z == 3) {
+		int roll = UnityEngine.Random.Range(0, 10);
+		if (roll == 3) {
 			sputnik.GetComponent<Animator>().Play("Sputnik");
 			sputnik.gameObject.transform.GetChild(2).GetComponent<Button>().interactable = true;
 		}
@@ -1276,21 +1269,20 @@ public class menu : MonoBehaviour
 	public void presentGet()
 	{
 		Debug.Log("yes");
-		int z = 0;
 		// Integer Range gives 0 to 8. Values 0 to 4 give a 60 s x2 on one type, 5 on all types, 6
 		// gives +20% coins, 7 gives +20% people, and 8 gives 10 to 99 diamonds.
-		z = UnityEngine.Random.Range(0, 9);
-		sputnikIMG.sprite = sputnikSPRT[z];
-		if (z < 5) {
-			x2[z] = 2;
+		int present = UnityEngine.Random.Range(0, 9);
+		sputnikIMG.sprite = sputnikSPRT[present];
+		if (present < 5) {
+			x2[present] = 2;
 			if (lang == 0) {
 				sputniktxt.text = "X2 60 seconds";
 			} else {
 				sputniktxt.text = "X2 60 секунд";
 			}
 			checkPerSec();
-			StartCoroutine("x2bonus", z);
-		} else if (z == 5) {
+			StartCoroutine("x2bonus", present);
+		} else if (present == 5) {
 			for (int i = 0; i < 5; ++i) {
 				x2[i] = 2;
 			}
@@ -1300,17 +1292,17 @@ public class menu : MonoBehaviour
 				sputniktxt.text = "X2 60 секунд";
 			}
 			checkPerSec();
-			StartCoroutine("x2bonus", z);
-		} else if (z == 6) {
+			StartCoroutine("x2bonus", present);
+		} else if (present == 6) {
 			sputniktxt.text = controller.KMBMaker(controller.coin * 1.2f);
 			controller.coin *= 1.2f;
-		} else if (z == 7) {
+		} else if (present == 7) {
 			sputniktxt.text = controller.KMBMaker(controller.peopleCount * 1.2f);
 			controller.peopleCount *= 1.2f;
 		} else {
-			int a = UnityEngine.Random.Range(10, 100);
-			controller.diamond += a;
-			sputniktxt.text = "" + a;
+			int diamonds = UnityEngine.Random.Range(10, 100);
+			controller.diamond += diamonds;
+			sputniktxt.text = "" + diamonds;
 		}
 		StartCoroutine("presentstart");
 	}
@@ -1408,10 +1400,9 @@ public class menu : MonoBehaviour
 
 			checkPerSec();
 
-			int b = 0;
-			b = Mathf.RoundToInt((float)(controller.peopleCount / (peopleCountforplanet[currentPlanet + 1] / 10)));
-			if (b > 10) b = 10;
-			for (int i = 0; i < b; ++i) {
+			int figures = Mathf.RoundToInt((float)(controller.peopleCount / (peopleCountforplanet[currentPlanet + 1] / 10)));
+			if (figures > 10) figures = 10;
+			for (int i = 0; i < figures; ++i) {
 				peoplePool.gameObject.transform.GetChild(i).gameObject.SetActive(true);
 			}
 		}
@@ -1438,10 +1429,9 @@ public class menu : MonoBehaviour
 
 			checkPerSec();
 
-			int a = 0;
 			// Same tenths rule as in Start, recomputed after each purchase.
-			a = Mathf.RoundToInt(currentBuildingCount / (buildingCountforplanet[currentPlanet + 1] / 10f));
-			for (int i = 0; i < a; ++i) {
+			int decorations = Mathf.RoundToInt(currentBuildingCount / (buildingCountforplanet[currentPlanet + 1] / 10f));
+			for (int i = 0; i < decorations; ++i) {
 				onlyPlanet.gameObject.transform.GetChild(0).GetChild(0).GetChild(i).gameObject.SetActive(true);
 			}
 		}
