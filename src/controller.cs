@@ -19,7 +19,7 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerDownHandle
 
     public static double diamond = 100f;
 
-    Vector2 zapVec, currentVec;
+    Vector2 startPos, currentVec;
 
     public GameObject hide;
 
@@ -84,7 +84,7 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerDownHandle
         // Tracks a single pointer; later fingers are ignored until the tracked one lifts.
         if (!touched)
         {
-            zapVec = eventData.position;
+            startPos = eventData.position;
             touched = true;
             pointerID = eventData.pointerId;
             for(int i = 0; i < 3; i++)
@@ -117,9 +117,9 @@ public class controller : MonoBehaviour , IBeginDragHandler , IPointerDownHandle
             currentVec = eventData.position;
             // Pays once the finger has moved more than 180 pixels, then resets the reference, so a
             // long swipe pays several times.
-            if (Vector2.Distance(currentVec, zapVec) > 180f)
+            if (Vector2.Distance(currentVec, startPos) > 180f)
             {
-                zapVec = eventData.position;
+                startPos = eventData.position;
                 // Each swipe step pays a fifth of a second of income, and the same amount goes to
                 // type 0 tasks.
                 coin += (0.2 * coinPerSec);

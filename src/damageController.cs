@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class damageController : MonoBehaviour , IBeginDragHandler , IPointerDownHandler , IPointerUpHandler , IDragHandler
 {
-    Vector2 zapVec, currentVec;
+    Vector2 startPos, currentVec;
     public GameObject hide;
 
     int pointerID;
@@ -21,7 +21,7 @@ public class damageController : MonoBehaviour , IBeginDragHandler , IPointerDown
     {
         if (!touched)
         {
-            zapVec = eventData.position;
+            startPos = eventData.position;
             touched = true;
             pointerID = eventData.pointerId;
         }
@@ -33,9 +33,9 @@ public class damageController : MonoBehaviour , IBeginDragHandler , IPointerDown
         {
             currentVec = eventData.position;
             // Deals damage once the finger has moved more than 180 pixels since the last hit.
-            if (Vector2.Distance(currentVec, zapVec) > 180f)
+            if (Vector2.Distance(currentVec, startPos) > 180f)
             {
-                zapVec = eventData.position;
+                startPos = eventData.position;
                 // Each swipe step deals a fifth of the per-second damage to both the total and the
                 // health.
                 austeroid.dmgall += (0.2 * austeroid.dmg);
