@@ -103,12 +103,12 @@ public class Ads : MonoBehaviour , IRewardedVideoAdListener
 
     }
 
-    private int number;
+    private int reward;
     public void smotr(int index)
     {
         // Kept until onRewardedVideoFinished, which uses it to pick the reward: 0 coins, 1 doubled
         // offline earnings, 2 passive time.
-        number = index;
+        reward = index;
 
         Appodeal.show(Appodeal.REWARDED_VIDEO);
 
@@ -193,7 +193,7 @@ public class Ads : MonoBehaviour , IRewardedVideoAdListener
 
     public void onRewardedVideoFinished(double amount, string name)
     {
-        if (number == 0)
+        if (reward == 0)
         {
             controller.coin += summa;
             if (menu.zvukbool == true)
@@ -203,7 +203,7 @@ public class Ads : MonoBehaviour , IRewardedVideoAdListener
             }
             adspnl.SetActive(false);
         }
-        else if (number == 1)
+        else if (reward == 1)
         {
             // Offline payout is capped at 28800 seconds (8 hours), then doubled; for example 10
             // hours at 2 coinPerSec pays 28800*2*2 = 115200.
@@ -221,7 +221,7 @@ public class Ads : MonoBehaviour , IRewardedVideoAdListener
                 audioforzvuk.Play();
             }
         }
-        else if (number == 2)
+        else if (reward == 2)
         {
             // Each ad adds one hour of passive income, capped at 21600 seconds (6 hours).
             countAds++;
