@@ -34,7 +34,7 @@ public class austeroid : MonoBehaviour
     public static double dmg = 1f;
 
     private int[] lvldmg = new int[5];
-    private double[] firstcostgdmg = new double[5];
+    private double[] firstcostdmg = new double[5];
     private double[] firstplusdmg = new double[5];
 
     public void Awake()
@@ -43,7 +43,7 @@ public class austeroid : MonoBehaviour
         // saved ones overwrite costdmg and plusdmg.
         for (int i = 0; i < 5; i++)
         {
-            firstcostgdmg[i] = costdmg[i];
+            firstcostdmg[i] = costdmg[i];
             firstplusdmg[i] = plusdmg[i];
         }
         if (PlayerPrefs.HasKey("svau"))

@@ -319,9 +319,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
         }
 
         // Fuel bar as a fraction of the tank: 90 of 180 gives 0.5.
-        float sliderValue = fuelnow / volumeFuel;
-       
-        sliders[0].value = sliderValue;  //апдейтинг слайдера на топливо
+        sliders[0].value = fuelnow / volumeFuel;  //апдейтинг слайдера на топливо
         sliders[1].value = redZone; //апдейтинг слайдера на красную зону
 
         for (int i = 0; i < galaxypanels.Length; i++)
