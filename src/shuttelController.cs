@@ -65,7 +65,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
     private double km = 0f; //кмметры
     private double bestkm = 0f; //лучший результат за поездку
     private float acceleration = 0.000030f; //ускорение
-    private float redzoneminus = 0.01f; //на сколько меняется красная зона при нажатии, зависит от текущей планеты
+    private float redZoneStep = 0.01f; //на сколько меняется красная зона при нажатии, зависит от текущей планеты
     private float redZone; //красная зона
     /// <summary>
     /// The save is hex text, two characters per byte, of UTF-8 JSON written by savechek. An
@@ -101,7 +101,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
         // Red zone gain per held frame grows with the current planet: planet 0 gives 0.01, planet
         // 2 gives 0.03. This also runs without a save, so menu.currentPlanet must be set before
         // this Awake.
-        redzoneminus = 0.01f * (menu.currentPlanet + 1);
+        redZoneStep = 0.01f * (menu.currentPlanet + 1);
     }
     /// <summary>
     /// One Save object is refilled on every savechek call.
@@ -232,7 +232,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
             }
 
             // At planet 0, holding from an empty red zone reaches 1 after 100 frames.
-            redZone += redzoneminus; //прибавление к красной зоне
+            redZone += redZoneStep; //прибавление к красной зоне
             // shuttleBoom is set at the start of shuttleboomienum, and it starts only in flight, so
             // one explosion sequence runs per flight.
             if (redZone >= 1f && !shuttleBoom && moveShuttle) //проверка, не взорвался ли уже шатл
@@ -270,7 +270,7 @@ public class shuttelController : MonoBehaviour, IPointerDownHandler, IPointerUpH
             {
                 // Released, the zone falls by 0.003 less than it rises: 0.007 per frame at planet
                 // 0.
-                redZone -= redzoneminus - 0.003f;
+                redZone -= redZoneStep - 0.003f;
             }
 
 
