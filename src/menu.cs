@@ -580,7 +580,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			} else if (i == 1) {
@@ -588,7 +588,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			} else {
@@ -596,7 +596,7 @@ public class menu : MonoBehaviour
 					typeTask[i] = UnityEngine.Random.Range(0, 6);
 					checkTask(i);
 				} else {
-					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.peopleCount);
+					summaMax[i] = UnityEngine.Random.Range(1.1f * (float)controller.peopleCount, 2 * (float)controller.coinPerSec);
 					taskIMG[i].sprite = sputnikSPRT[7];
 				}
 			}

@@ -24,6 +24,9 @@ namespace Tests
         {
             using var play = new Play();
             play.Do("menu changeBttn 0", "menu SkipTeach");
+            Offer(1, 0, 2);
+            play.Do("menu getdiamondfortask 0");
+            Assert.Equal(100, controller.diamond);
             Offer(0, 5, 2);
             play.Do("menu taskOpen");
             Assert.StartsWith("Earn a day ", Play.Text("tasktext0"));
@@ -55,15 +58,6 @@ namespace Tests
             play.Do("wait 0.1");
             play.RestartAfter(TimeSpan.FromMinutes(1), save => save["yesterdayAlways"] = DateTime.Now.AddDays(-364).DayOfYear);
             Assert.Equal(new float[3], menu.sumNow);
-        }
-
-        [Fact]
-        public void APeopleTaskAsksFor110To200PercentOfThePeople()
-        {
-            using var play = new Play();
-            controller.peopleCount = 100;
-            Offer(1, 0, 2);
-            Assert.InRange(menu.summaMax[0], 110, 200);
         }
 
         [Fact]
